@@ -1,0 +1,6 @@
+public class CTBoxInfo
+{
+	public float	pos;
+	public int		type;
+	public bool		spawnalready;
+}
