@@ -46,6 +46,7 @@ public class CTextLabel
 			GameObject inst = MonoBehaviour.Instantiate (Resources.Load("Item/hurt")) as GameObject;
 			if(inst != null)
 			{
+				m_LabelList.Add(inst);
 				inst.transform.position = initPos + m_Offset;
 				inst.GetComponentInChildren<tk2dTextMesh>().text=hurtNum;
 				inst.GetComponentInChildren<tk2dTextMesh> ().color = textcolor;

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -34,5 +36,20 @@ public class Tests
 		stage.TBoxSys.Reset();
 		stage.Update();
 		Assert.Single(stage.MobSys.m_MobList);
+	}
+
+	[Fact]
+	public void HiddenLabelIsReusedThenDestroyedAtTheEnd()
+	{
+		CTextLabel labels = new CTextLabel();
+		labels.Create(new Vector3(0,0,0),"-1",new Color());
+		var pool = (List<GameObject>)typeof(CTextLabel).GetField("m_LabelList",BindingFlags.NonPublic | BindingFlags.Instance).GetValue(labels);
+		GameObject label = Assert.Single(pool);
+		label.active = false;
+		labels.Create(new Vector3(10,20,0),"-2",new Color());
+		Assert.Same(label,Assert.Single(pool));
+		Assert.Equal("-2",label.GetComponentInChildren<tk2dTextMesh>().text);
+		labels.DestroyAll();
+		Assert.False(label);
 	}
 }
