@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class CTextLabel
 {
 	private List<GameObject> m_LabelList = new List<GameObject>();
-	private bool m_isObj;
+	private bool m_isReused;
 
 	private Vector3 m_Offset = new Vector3(0,80.0f,0);
 
@@ -25,7 +25,7 @@ public class CTextLabel
 
 	public void Create(Vector3 initPos,string hurtNum,Color textcolor)
 	{
-		m_isObj = false;
+		m_isReused = false;
 		foreach (GameObject item in m_LabelList) {
 			if(!item.active){
 				
@@ -38,11 +38,11 @@ public class CTextLabel
 				item.GetComponentInChildren<tk2dTextMesh> ().Commit();
 				item.GetComponentInChildren<TweenPosition>().Reset();
 				item.GetComponentInChildren<TweenPosition>().enabled = true;
-				m_isObj = true;
+				m_isReused = true;
 				break;
 			}
 		}
-		if(!m_isObj){
+		if(!m_isReused){
 			GameObject inst = MonoBehaviour.Instantiate (Resources.Load("Item/hurt")) as GameObject;
 			if(inst != null)
 			{
